@@ -22,4 +22,10 @@ public class PalabrasTests {
 		Assert.Contains("masa", expected);
 		Assert.Equal(expected, Find("amorsae", 4));
 	}
+
+	[Fact]
+	public void FindsNothingWhenTheLettersMakeNoWord() {
+		Assert.Empty(Find("amo", 5));
+		Assert.Empty(Find("xqz", 3));
+	}
 }

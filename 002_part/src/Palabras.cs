@@ -68,8 +68,8 @@ public class Palabras {
         comprobadasSub = new char[arrayLetras.Length];
         // comprobadasPos[p] holds letters already tried at position p, so repeated letters do not
         // produce the same branch twice.
-        comprobadasPos=new char[arrayLetras.Length][];
-        for(int i=0;i<arrayLetras.Length;i++)
+        comprobadasPos=new char[numeroLetras][];
+        for(int i=0;i<numeroLetras;i++)
         {
             comprobadasPos[i]=new char[arrayLetras.Length];
         }
@@ -79,7 +79,7 @@ public class Palabras {
 		contLastletter = 0;
         j=0;
         z=0;
-        k=new int[arrayLetras.Length];
+        k=new int[numeroLetras];
         position=0;
         // Number of last-letter visits between resets; for 7 letters and words of 4, 7 - 3 = 4.
         iteraciones=arrayLetras.Length-(numeroLetras-1);
