@@ -103,6 +103,7 @@ static class Example {
 		foreach (string action in args.Skip(4)) {
 			string[] drag = action.Split('=');
 			int dot = action.LastIndexOf('.');
+			GameObject receiver = dot > 0 ? GameObject.Find(action.Substring(0, dot)) : null;
 			if (action == "timer") {
 				ExampleSceneManager.timer = true;
 				time.sliderValue = 1;
@@ -116,8 +117,8 @@ static class Example {
 					Console.WriteLine(action + ": no slider there");
 				else
 					slider.sliderValue = float.Parse(drag[1], CultureInfo.InvariantCulture);
-			} else if (dot > 0 && GameObject.Find(action.Substring(0, dot))) {
-				GameObject.Find(action.Substring(0, dot)).SendMessage(action.Substring(dot + 1));
+			} else if (receiver) {
+				receiver.SendMessage(action.Substring(dot + 1));
 			} else {
 				Console.WriteLine(action + ": no such active object");
 			}
