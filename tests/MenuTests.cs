@@ -39,7 +39,7 @@ public class MenuTests {
 	[Theory]
 	[InlineData(256, 0.5, 230, 137.5)]
 	[InlineData(768, 0.75, 455, 412.5)]
-	[InlineData(1200, 1.171875, 944, 644.53125)]
+	[InlineData(1200, 0.5859375, 944, 644.53125)]
 	[InlineData(1536, 0.75, 944, 825)]
 	public void GridAndRollScaleByTheirWidthBand(int width, double grid, double rollX, double rollY) {
 		Screen.width = width;

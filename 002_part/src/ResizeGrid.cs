@@ -7,8 +7,8 @@ public class ResizeGrid : MonoBehaviour {
 	// Use this for initialization
     void Awake()
     {
-        // Picks the closest reference width; 800 pixels gives 1024 / 800 = 1.28, scale about 0.78.
-        if (Screen.width > 1367)
+        // Same width bands as the asset switch; 800 pixels gives 1024 / 800 = 1.28, scale about 0.78.
+        if (Screen.width > 1024)
         {
             ratio = 2048f / Screen.width;
         }
