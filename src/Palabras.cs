@@ -37,10 +37,10 @@ public class Palabras {
 	private char[] solucion;	
 	public int cont;
 	public int contLastletter;
-	int j;
-	int z;
+	int numeroComprobadas;
+	int numeroComprobadasSub;
 	int position;
-	int[] k;
+	int[] numeroComprobadasPos;
 	int iteraciones;
 	
 	
@@ -77,9 +77,9 @@ public class Palabras {
 		solucion = new char[numeroLetras];
 		cont = conti;
 		contLastletter = 0;
-        j=0;
-        z=0;
-        k=new int[numeroLetras];
+        numeroComprobadas=0;
+        numeroComprobadasSub=0;
+        numeroComprobadasPos=new int[numeroLetras];
         position=0;
         // Number of last-letter visits between resets; for 7 letters and words of 4, 7 - 3 = 4.
         iteraciones=arrayLetras.Length-(numeroLetras-1);
@@ -100,8 +100,8 @@ public class Palabras {
                 if (posi==1) {// Primera letra
                     if (System.Array.IndexOf(comprobadas,solucion[0])==-1)	                
                     {
-                        comprobadas[j]=solucion[0];
-                        j++;
+                        comprobadas[numeroComprobadas]=solucion[0];
+                        numeroComprobadas++;
                     }
                     else {
                         isUsedFirst=true;
@@ -120,22 +120,22 @@ public class Palabras {
 						if (posi != position) {
 							// Iteracion de letras. Se cambia de posicion.
 							position = posi;
-							k [posi + 1] = 0;
+							numeroComprobadasPos [posi + 1] = 0;
 							// Borra letras.
 							System.Array.Clear (comprobadasPos [posi + 1], 0, comprobadasPos [posi + 1].Length);
 						}
 						// Only a letter not yet tried at this position opens a new branch.
 						if (System.Array.IndexOf (comprobadasPos [posi], arrayLetras [i]) == -1) {
 							// Añade la letra actual a usadas de la posición actual.
-							comprobadasPos [posi] [k [posi]] = arrayLetras [i];
-							k [posi]++;
+							comprobadasPos [posi] [numeroComprobadasPos [posi]] = arrayLetras [i];
+							numeroComprobadasPos [posi]++;
 							construirPalabras (posi + 1);
 						}
 						// After the last letter at this position, the tried list is cleared for
 						// the next branch above it.
 						if (i == arrayLetras.Length - 1) {
 							// Todas las letras de la posicion usadas, se limpia el array.
-							k [posi] = 0;
+							numeroComprobadasPos [posi] = 0;
 							System.Array.Clear (comprobadasPos [posi], 0, comprobadasPos [posi].Length);
 						}
 					} else {
@@ -143,16 +143,16 @@ public class Palabras {
 						// not looked up twice.
 						if (System.Array.IndexOf (comprobadasSub, arrayLetras [i]) == -1) {
 							// Añade la última letra.
-							comprobadasSub [z] = arrayLetras [i];
-							z++;
-							imprimirArray (solucion);
+							comprobadasSub [numeroComprobadasSub] = arrayLetras [i];
+							numeroComprobadasSub++;
+							comprobarPalabra (solucion);
 						}
 						contLastletter++;
 						// The last-letter filter is cleared every iteraciones visits; a different
 						// word length changes when that happens.
 						if (contLastletter == iteraciones) {
 							contLastletter = 0;
-							z = 0;
+							numeroComprobadasSub = 0;
 							System.Array.Clear (comprobadasSub, 0, comprobadasSub.Length);
 						}
 					}
@@ -179,12 +179,12 @@ public class Palabras {
 	/// <param name='array'>
 	/// Posicion actual.
 	/// </param>
-	private void imprimirArray(char[] array) {
-	    string arraySting=new string(array);
+	private void comprobarPalabra(char[] array) {
+	    string arrayString=new string(array);
             // Only strings in the current language's word set count; cont grows with each match.
-            if(Language.current.wordSet.Contains(arraySting))
+            if(Language.current.wordSet.Contains(arrayString))
 	    {
-	    	words.Add(arraySting);
+	    	words.Add(arrayString);
 	    	cont ++;
 	    }
 	}
