@@ -1,6 +1,5 @@
 using UnityEngine;
 using BrireTix.WordGameBuilder;
-using UnityEngine.SocialPlatforms;
 
 public class PausePanel : MonoBehaviour {
 

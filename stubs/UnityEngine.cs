@@ -219,9 +219,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-	public interface ISocialPlatform {
-	}
-}
