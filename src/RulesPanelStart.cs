@@ -17,11 +17,11 @@ public class RulesPanelStart : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        GameObject rulesDragablePanel = GameObject.Find("RulesDraggablePanel");
+        GameObject rulesDraggablePanel = GameObject.Find("RulesDraggablePanel");
         // The grid cells are wider (700) than the clip (590), so only one page of rules shows at a
         // time.
         Vector4 cr = new Vector4(0 , 0, 590 / ratio, 480 / ratio);
-        rulesDragablePanel.GetComponent<UIPanel>().clipRange = cr;
+        rulesDraggablePanel.GetComponent<UIPanel>().clipRange = cr;
 
         GameObject rulesGrid = GameObject.Find("RulesGrid");
         rulesGrid.GetComponent<UIGrid>().cellWidth = 700 / ratio;
